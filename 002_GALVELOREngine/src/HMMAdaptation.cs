@@ -1,0 +1,176 @@
+using System;
+
+namespace GALVELOR.Engine
+{
+    /// <summary>
+    /// Holds settings for hidden-Markov-model adaptation and owns one native HmmAdaptation object,
+    /// which it releases on Dispose.
+    /// </summary>
+    public unsafe class HMMAdaptation : IDisposable
+    {
+        protected vj.engine.HmmAdaptation* m_adaptation;
+        protected string _InputBMMFilePath;
+        protected string _InputEBMMFilePath;
+        protected string _OutputBMMFilePath;
+        protected int _NumFeats;
+        protected int _NumStride;
+        protected int _NormType;
+        protected float _Mu;
+        protected bool _DoForced;
+
+        // Garbage method
+
+        private unsafe void GarbageMethod()
+        {
+            // Copy the pointer, delete it through the native module, then null the field so a
+            // second call finds null and deletes nothing.
+            vj.engine.HmmAdaptation* hmmadaptation = m_adaptation;
+            if (hmmadaptation != null)
+            {
+                NativeModule.DeleteHmmAdaptation(hmmadaptation, 1u);
+                m_adaptation = null;
+            }
+        }
+
+        // Properties.
+        public string InputBMMFilePath
+        {
+            get
+            {
+                var ptr = this._InputBMMFilePath;
+                return ptr;
+            }
+            set
+            {
+                this._InputBMMFilePath = value;
+            }
+        }
+
+        public string InputEBMMFilePath
+        {
+            get
+            {
+                var ptr = this._InputEBMMFilePath;
+                return ptr;
+            }
+            set
+            {
+                this._InputEBMMFilePath = value;
+            }
+        }
+
+        public string OutputBMMFilePath
+        {
+            get
+            {
+                var ptr = this._OutputBMMFilePath;
+                return ptr;
+            }
+            set
+            {
+                this._OutputBMMFilePath = value;
+            }
+        }
+
+        public int NumFeats
+        {
+            get
+            {
+                var ptr = this._NumFeats;
+                return ptr;
+            }
+            set
+            {
+                this._NumFeats = value;
+            }
+        }
+
+        public int NumStride
+        {
+            get
+            {
+                var ptr = this._NumStride;
+                return ptr;
+            }
+            set
+            {
+                this._NumStride = value;
+            }
+        }
+
+        public int NormType
+        {
+            get
+            {
+                var ptr = this._NormType;
+                return ptr;
+            }
+            set
+            {
+                this._NormType = value;
+            }
+        }
+
+        public float Mu
+        {
+            get
+            {
+                var ptr = this._Mu;
+                return ptr;
+            }
+            set
+            {
+                this._Mu = value;
+            }
+        }
+
+        public bool DoForced
+        {
+            // Marshalled as a one-byte boolean rather than a four-byte BOOL.
+            [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+            get 
+            {
+                var ptr = this._DoForced;
+                return ptr;
+            }
+            [param: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+            set
+            {
+                this._DoForced = value;
+            }
+        }
+
+        // Coupling methods.
+
+        public void Reset()
+        {
+            // Reset clears the settings only; the native object in m_adaptation is neither freed
+            // nor replaced. Paths become null, so callers must set them again.
+            this._InputBMMFilePath = null;
+            this._InputEBMMFilePath = null;
+            this._OutputBMMFilePath = null;
+            // Feature count and stride both default to 26 (0x1a).
+            this._NumFeats = 0x1a;
+            this._NumStride = 0x1a;
+            this._NormType = 2;
+            this._Mu = 0f;
+            this._DoForced = false;
+        }
+
+        protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
+        {
+            // The native object is freed only on the disposing path; a call with false releases
+            // nothing.
+            if (disposing)
+            {
+                this.GarbageMethod();
+            }
+        }
+
+        public void Dispose()
+        {
+            this.Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+    }
+}
