@@ -18,6 +18,12 @@ namespace GALVELOR.Engine
         protected float _Mu;
         protected bool _DoForced;
 
+        public HMMAdaptation()
+        {
+            m_adaptation = NativeModule.CreateHmmAdaptation();
+            Reset();
+        }
+
         // Garbage method
 
         private unsafe void GarbageMethod()

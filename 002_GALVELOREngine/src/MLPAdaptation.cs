@@ -25,6 +25,12 @@ namespace GALVELOR.Engine
             protected float _LearnRate;
             protected float _StopError;
 
+        public MLPAdaptation()
+        {
+            m_adaptation = NativeModule.CreateAdaptation();
+            Reset();
+        }
+
 
             // Garbage method
 

@@ -17,14 +17,21 @@ namespace GALVELOR.Engine
         protected int _MaxFreq;
         #endregion
 
+        public unsafe PitchAdaptation()
+        {
+            m_adaptation = NativeModule.CreatePitchAdaptation();
+            Reset();
+        }
+
         private unsafe void ReleaseNative()
         {
-            // Reads the pointer once so the null test and the delete use the same value; when it
-            // is null, nothing is released.
+            // Reads the pointer once so the null test and the delete use the same value, then
+            // nulls the field so a second Dispose releases nothing.
             vj.engine.PitchAdaptation* adaptation = m_adaptation;
             if (adaptation != null)
             {
                 NativeModule.DeletePitchAdaptation(adaptation, 1u);
+                m_adaptation = null;
             }
         }
 
