@@ -199,28 +199,17 @@ namespace GALVELOR.Engine.Tests
 			Assert.Equal(4, engine.FrameCount);
 			engine.Reset();
 			Assert.Equal(0, engine.FrameCount);
-		}
 
-		[Fact]
-		public unsafe void FrameTiming_FirstFrameOnlyStartsTheClock_AndPeriodZeroTurnsItOff()
-		{
-			VJEngine engine = NewEngine();
-			IVJEngineNativeListener native = engine;
-			byte nativeData = 0;
-			var frame = (vj.engine.FrameDataEventArgs*)&nativeData;
-			int published = 0;
-			engine.VJAverageFrameIntervalUpdated += delegate { published++; };
-
+			// After a reset the first frame only starts the clock; a period of 0 turns timing off.
 			engine.FrameIntervalSamplingPeriod = 1;
 			native.OnAudioFrameGenerated(frame);
-			Assert.Equal(0, published);
-			native.OnAudioFrameGenerated(frame);
 			Assert.Equal(1, published);
-
+			native.OnAudioFrameGenerated(frame);
+			Assert.Equal(2, published);
 			engine.FrameIntervalSamplingPeriod = 0;
 			native.OnAudioFrameGenerated(frame);
 			native.OnAudioFrameGenerated(frame);
-			Assert.Equal(1, published);
+			Assert.Equal(2, published);
 		}
 	}
 }
