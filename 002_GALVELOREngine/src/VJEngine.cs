@@ -47,6 +47,7 @@ namespace GALVELOR.Engine
 		private int m_frameCount = 0;
 		private int m_prevFrameTimestamp = 0;
 		private int m_cumulativeFrameIntervalMS = 0;
+		private int m_frameIntervalCount = 0;
 		/// <summary>
 		/// This is the number of frames per published average. A value of 0 disables interval
 		/// analysis.
@@ -87,6 +88,7 @@ namespace GALVELOR.Engine
 			m_frameCount = 0;
 			m_prevFrameTimestamp = 0;
 			m_cumulativeFrameIntervalMS = 0;
+			m_frameIntervalCount = 0;
 			m_averageFrameIntervalMS = 0;
 			
 		    return ((VJInitState)(__Wrapper__VJEngine.Reset(m_engineWrapper)));
@@ -138,8 +140,8 @@ namespace GALVELOR.Engine
 		}
 
 		/// <summary>
-		/// Changing this while frames arrive also changes the divisor of the window that is
-		/// currently in progress.
+		/// Changing this while frames arrive also moves the end of the window that is currently
+		/// in progress.
 		/// </summary>
 		public uint FrameIntervalSamplingPeriod
 		{
@@ -370,19 +372,22 @@ namespace GALVELOR.Engine
 					// The gap is truncated to whole milliseconds, so gaps shorter than 1 ms add
 					// nothing to the sum.
 					m_cumulativeFrameIntervalMS += (int)m_stopwatch.ElapsedMilliseconds;
+					++m_frameIntervalCount;
 
 					// The average is published only when the total frame count reaches a multiple
-					// of the sampling period. For example, with a period of 10 and 230 ms summed
-					// since the last publish, the average is 230 / 10 = 23.0 ms. Frames raised
-					// through EmulateAudioFrameGenerated also advance m_frameCount and so shift
-					// where these boundaries fall.
+					// of the sampling period. It divides the sum by the gaps counted since the last
+					// publish. For example, 230 ms over 10 gaps gives 23.0 ms, and the first window
+					// after a reset has one gap fewer than it has frames. Frames raised through
+					// EmulateAudioFrameGenerated also advance m_frameCount and so shift where these
+					// boundaries fall.
 					if (m_frameCount % m_frameIntervalSamplingPeriod == 0)
 					{
 						// write result to VJAverageFrameIntervalUpdated event
-						m_averageFrameIntervalMS = (double)m_cumulativeFrameIntervalMS / (double)m_frameIntervalSamplingPeriod;
+						m_averageFrameIntervalMS = (double)m_cumulativeFrameIntervalMS / (double)m_frameIntervalCount;
 						// The sum is cleared so that each published average covers only its own
 						// window of frames.
 						m_cumulativeFrameIntervalMS = 0;
+						m_frameIntervalCount = 0;
 
 						if (m_synchronizationContext != null)
 						{
