@@ -233,9 +233,8 @@ namespace ControlPanel
         private delegate void EnableFormCallback(bool enable);
 
         /// <summary>
-        /// Process.Exited arrives on a worker thread, so the call is marshalled to the UI thread
-        /// with a blocking Invoke. Disabling every top-level control stops a second script from
-        /// starting while one runs.
+        /// A call from another thread is marshalled to the UI thread with a blocking Invoke.
+        /// Disabling every top-level control stops a second script from starting while one runs.
         /// </summary>
         private void EnableForm(bool enable)
         {
@@ -316,8 +315,8 @@ namespace ControlPanel
             foreach (string d in Directory.GetDirectories(users_dir, "user????"))
             {
                 string name = Path.GetFileName(d);
-                int nameNum = int.Parse(name.Substring(4));
-                if (nameNum > maxUserNum) maxUserNum = nameNum;
+                int nameNum;
+                if (int.TryParse(name.Substring(4), out nameNum) && nameNum > maxUserNum) maxUserNum = nameNum;
             }
             add_user(String.Format("user{0:0000}", maxUserNum + 1));
         }
@@ -396,14 +395,14 @@ namespace ControlPanel
         #region Username Selection
 
         /// <summary>
-        /// FindString matches by prefix and ignores case, so the first item starting with the name
-        /// is chosen. If nothing matches, index 0 is used, which is always the default user.
+        /// FindStringExact matches the whole name and ignores case, so the first item equal to the
+        /// name is chosen. If nothing matches, index 0 is used, which is always the default user.
         /// Setting SelectedIndex raises userChanged, which calls back in; the check at the next
         /// step ends that second pass.
         /// </summary>
         private void set_user(string newUsername)
         {
-            int idx = username_comboBox.FindString(newUsername);
+            int idx = username_comboBox.FindStringExact(newUsername);
             if (idx < 0)
             {
                 idx = 0; // Use the default user
@@ -771,8 +770,8 @@ namespace ControlPanel
 
         /// <summary>
         /// With the default shell execution, WorkingDirectory is also where the .bat file is looked
-        /// for. Here that is the current directory. The form stays disabled until the Exited
-        /// handler re-enables it.
+        /// for. Here that is the current directory. The form is disabled once the script has
+        /// started, and stays so until the Exited handler re-enables it.
         /// </summary>
         private void run_process(string dir, string filename, string args)
         {
@@ -782,20 +781,22 @@ namespace ControlPanel
             psi.Arguments = args;
             psi.WorkingDirectory = Path.GetFullPath(dir);
 
-            EnableForm(false);
-
             Process p = new Process();
             // Exited is raised only when this is set.
             p.EnableRaisingEvents = true;
+            // Exited is raised on the UI thread, which owns the controls that it updates.
+            p.SynchronizingObject = this;
             p.Exited += new EventHandler(process_Exited);
             p.StartInfo = psi;
             p.Start();
 
+            EnableForm(false);
+
         }
 
         /// <summary>
-        /// This runs on a worker thread, not the UI thread. Close releases the process handle
-        /// before the form is re-enabled.
+        /// This runs on the UI thread, through the process's SynchronizingObject. Close releases
+        /// the process handle before the form is re-enabled.
         /// </summary>
         private void process_Exited(object sender, EventArgs e)
         {

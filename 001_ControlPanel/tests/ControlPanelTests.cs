@@ -85,15 +85,13 @@ namespace ControlPanel.Tests
         }
 
         /// <summary>
-        /// Clicks a button that runs a script and waits until the form is enabled again. The
-        /// buttons are refreshed on the process's thread just after that, hence the short pause.
+        /// Clicks a button that runs a script and waits until the form is enabled again, which
+        /// the same call on the UI thread follows with the buttons' refresh.
         /// </summary>
         private void RunScript(string button)
         {
             Button(button).PerformClick();
             WaitFor(() => Button("newUser_button").Enabled);
-            Thread.Sleep(300);
-            Application.DoEvents();
         }
 
         /// <summary>
@@ -220,6 +218,7 @@ namespace ControlPanel.Tests
         {
             AddUser("user0000");
             AddUser("user0007");
+            AddUser("userdata");
             Open();
 
             Button("autoAddNewUser_button").PerformClick();
@@ -415,6 +414,8 @@ namespace ControlPanel.Tests
         {
             AddUser("bob");
             Open("bob");
+            var refreshThreads = new System.Collections.Generic.List<int>();
+            Button("disc_0_button").BackColorChanged += delegate { refreshThreads.Add(Thread.CurrentThread.ManagedThreadId); };
 
             Button("disc_0_button").PerformClick();
             Assert.All(form.Controls.Cast<Control>(), control => Assert.False(control.Enabled));
@@ -423,6 +424,12 @@ namespace ControlPanel.Tests
             WaitFor(() => !Button("vj_key_button").Enabled);
             Assert.True(Button("vowel_0_button").Enabled);
             Assert.False(Button("adapt_button").Enabled);
+            Assert.All(refreshThreads, id => Assert.Equal(Thread.CurrentThread.ManagedThreadId, id));
+
+            // A script that cannot be started leaves the form usable.
+            Environment.CurrentDirectory = vjPath;
+            Assert.Throws<System.ComponentModel.Win32Exception>(() => Button("disc_0_button").PerformClick());
+            Assert.True(Button("newUser_button").Enabled);
         }
     }
 }
