@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -414,7 +416,7 @@ namespace ControlPanel.Tests
         {
             AddUser("bob");
             Open("bob");
-            var refreshThreads = new System.Collections.Generic.List<int>();
+            var refreshThreads = new List<int>();
             Button("disc_0_button").BackColorChanged += delegate { refreshThreads.Add(Thread.CurrentThread.ManagedThreadId); };
 
             Button("disc_0_button").PerformClick();
@@ -428,7 +430,7 @@ namespace ControlPanel.Tests
 
             // A script that cannot be started leaves the form usable.
             Environment.CurrentDirectory = vjPath;
-            Assert.Throws<System.ComponentModel.Win32Exception>(() => Button("disc_0_button").PerformClick());
+            Assert.Throws<Win32Exception>(() => Button("disc_0_button").PerformClick());
             Assert.True(Button("newUser_button").Enabled);
         }
     }
