@@ -87,8 +87,8 @@ namespace ControlPanel.Tests
         }
 
         /// <summary>
-        /// Clicks a button that runs a script and waits until the form is enabled again, which
-        /// the same call on the UI thread follows with the buttons' refresh.
+        /// Clicks a button that runs a script and waits until the form is enabled again. The
+        /// handler that enables it refreshes the buttons in the same call, on the UI thread.
         /// </summary>
         private void RunScript(string button)
         {
