@@ -24,9 +24,7 @@ namespace GALVELOR.Engine
             Reset();
         }
 
-        // Garbage method
-
-        private unsafe void GarbageMethod()
+        private unsafe void ReleaseNative()
         {
             // Copy the pointer, delete it through the native module, then null the field so a
             // second call finds null and deletes nothing.
@@ -169,7 +167,7 @@ namespace GALVELOR.Engine
             // nothing.
             if (disposing)
             {
-                this.GarbageMethod();
+                this.ReleaseNative();
             }
         }
 

@@ -31,10 +31,7 @@ namespace GALVELOR.Engine
             Reset();
         }
 
-
-            // Garbage method
-
-        private unsafe void GarbageMethod()
+        private unsafe void ReleaseNative()
         {
             // Null the field after deleting so repeated Dispose calls do not delete the same
             // native object twice.
@@ -279,7 +276,7 @@ namespace GALVELOR.Engine
             // true.
             if (disposing)
             {
-                this.GarbageMethod();
+                this.ReleaseNative();
             }
         }
 
