@@ -41,8 +41,7 @@ namespace GALVELOR.Engine
         {
             get
             {
-                var ptr = this._InputBMMFilePath;
-                return ptr;
+                return this._InputBMMFilePath;
             }
             set
             {
@@ -54,8 +53,7 @@ namespace GALVELOR.Engine
         {
             get
             {
-                var ptr = this._InputEBMMFilePath;
-                return ptr;
+                return this._InputEBMMFilePath;
             }
             set
             {
@@ -67,8 +65,7 @@ namespace GALVELOR.Engine
         {
             get
             {
-                var ptr = this._OutputBMMFilePath;
-                return ptr;
+                return this._OutputBMMFilePath;
             }
             set
             {
@@ -80,8 +77,7 @@ namespace GALVELOR.Engine
         {
             get
             {
-                var ptr = this._NumFeats;
-                return ptr;
+                return this._NumFeats;
             }
             set
             {
@@ -93,8 +89,7 @@ namespace GALVELOR.Engine
         {
             get
             {
-                var ptr = this._NumStride;
-                return ptr;
+                return this._NumStride;
             }
             set
             {
@@ -106,8 +101,7 @@ namespace GALVELOR.Engine
         {
             get
             {
-                var ptr = this._NormType;
-                return ptr;
+                return this._NormType;
             }
             set
             {
@@ -119,8 +113,7 @@ namespace GALVELOR.Engine
         {
             get
             {
-                var ptr = this._Mu;
-                return ptr;
+                return this._Mu;
             }
             set
             {
@@ -134,8 +127,7 @@ namespace GALVELOR.Engine
             [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
             get 
             {
-                var ptr = this._DoForced;
-                return ptr;
+                return this._DoForced;
             }
             [param: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
             set

@@ -49,8 +49,7 @@ namespace GALVELOR.Engine
         {
             get
             {
-                var ptr = this._InputNormFilePath;
-                return ptr;
+                return this._InputNormFilePath;
             }
             set
             {
@@ -62,8 +61,7 @@ namespace GALVELOR.Engine
         {
             get
             {
-                var ptr = this._InputWeightFilePath;
-                return ptr;
+                return this._InputWeightFilePath;
             }
             set
             {
@@ -75,8 +73,7 @@ namespace GALVELOR.Engine
         {
             get
             {
-                var ptr = this._OutputWeightFilePath;
-                return ptr;
+                return this._OutputWeightFilePath;
             }
             set
             {
@@ -88,8 +85,7 @@ namespace GALVELOR.Engine
         {
             get
             {
-                var ptr = this._OutputLINFilePath;
-                return ptr;
+                return this._OutputLINFilePath;
             }
             set
             {
@@ -101,8 +97,7 @@ namespace GALVELOR.Engine
         {
             get
             {
-                var ptr = this._NumFeats;
-                return ptr;
+                return this._NumFeats;
             }
             set
             {
@@ -114,8 +109,7 @@ namespace GALVELOR.Engine
         {
             get
             {
-                var ptr = this._NumWinSize;
-                return ptr;
+                return this._NumWinSize;
             }
             set
             {
@@ -127,8 +121,7 @@ namespace GALVELOR.Engine
         {
             get
             {
-                var ptr = this._NumInput;
-                return ptr;
+                return this._NumInput;
             }
             set
             {
@@ -140,8 +133,7 @@ namespace GALVELOR.Engine
         {
             get
             {
-                var ptr = this._NumHidden;
-                return ptr;
+                return this._NumHidden;
             }
             set
             {
@@ -153,8 +145,7 @@ namespace GALVELOR.Engine
         {
             get
             {
-                var ptr = this._NumOutput;
-                return ptr;
+                return this._NumOutput;
             }
             set
             {
@@ -166,8 +157,7 @@ namespace GALVELOR.Engine
         {
             get
             {
-                var ptr = this._Mu;
-                return ptr;
+                return this._Mu;
             }
             set
             {
@@ -179,8 +169,7 @@ namespace GALVELOR.Engine
         {
             get
             {
-                var ptr = this._Nu;
-                return ptr;
+                return this._Nu;
             }
             set
             {
@@ -192,8 +181,7 @@ namespace GALVELOR.Engine
         {
             get
             {
-                var ptr = this._Alpha;
-                return ptr;
+                return this._Alpha;
             }
             set
             {
@@ -205,8 +193,7 @@ namespace GALVELOR.Engine
         {
             get
             {
-                var ptr = this._Beta;
-                return ptr;
+                return this._Beta;
             }
             set
             {
@@ -218,8 +205,7 @@ namespace GALVELOR.Engine
         {
             get
             {
-                var ptr = this._LearnRate;
-                return ptr;
+                return this._LearnRate;
             }
             set
             {
@@ -231,8 +217,7 @@ namespace GALVELOR.Engine
         {
             get
             {
-                var ptr = this._StopError;
-                return ptr;
+                return this._StopError;
             }
             set
             {
