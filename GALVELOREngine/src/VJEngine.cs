@@ -166,151 +166,137 @@ namespace GALVELOR.Engine
 		public virtual event EventHandler<EngineStateChangeEventArgs> VJEngineStateChanged;
 
 		[SpecialName]
-		protected virtual void raise_VJEngineStateChanged(object value0, EngineStateChangeEventArgs value1)
+		protected virtual void raise_VJEngineStateChanged(object sender, EngineStateChangeEventArgs e)
 		{
 			// The delegate is copied to a local variable so that an unsubscribe between the null
 			// check and the call cannot leave a null delegate to invoke.
-			EventHandler<EngineStateChangeEventArgs> handler0 = null;
-			handler0 = VJEngineStateChanged;
-			if (handler0 != null)
-				handler0(value0, value1);
+			EventHandler<EngineStateChangeEventArgs> handler = VJEngineStateChanged;
+			if (handler != null)
+				handler(sender, e);
 		}
 
 		public virtual event EventHandler<ReaderStateChangeEventArgs> VJReaderStateChanged;
 
 		[SpecialName]
-		protected virtual void raise_VJReaderStateChanged(object value0, ReaderStateChangeEventArgs value1)
+		protected virtual void raise_VJReaderStateChanged(object sender, ReaderStateChangeEventArgs e)
 		{
-			EventHandler<ReaderStateChangeEventArgs> handler0 = null;
-			handler0 = VJReaderStateChanged;
-			if (handler0 != null)
-				handler0(value0, value1);
+			EventHandler<ReaderStateChangeEventArgs> handler = VJReaderStateChanged;
+			if (handler != null)
+				handler(sender, e);
 		}
 		public virtual event EventHandler<AudioDataEventArgs> VJAudioDataGenerated;
 
 		[SpecialName]
-		protected virtual void raise_VJAudioDataGenerated(object value0, AudioDataEventArgs value1)
+		protected virtual void raise_VJAudioDataGenerated(object sender, AudioDataEventArgs e)
 		{
-			EventHandler<AudioDataEventArgs> handler0 = null;
-			handler0 = VJAudioDataGenerated;
-			if (handler0 != null)
-				handler0(value0, value1);
+			EventHandler<AudioDataEventArgs> handler = VJAudioDataGenerated;
+			if (handler != null)
+				handler(sender, e);
 		}
 
 		public virtual event EventHandler<FrameDataEventArgs> VJAudioFrameGenerated;
 
 		[SpecialName]
-		protected virtual void raise_VJAudioFrameGenerated(object value0, FrameDataEventArgs value1)
+		protected virtual void raise_VJAudioFrameGenerated(object sender, FrameDataEventArgs e)
 		{
-			EventHandler<FrameDataEventArgs> handler0 = null;
-			handler0 = VJAudioFrameGenerated;
-			if (handler0 != null)
-				handler0(value0, value1);
+			EventHandler<FrameDataEventArgs> handler = VJAudioFrameGenerated;
+			if (handler != null)
+				handler(sender, e);
 		}
 		public virtual event EventHandler<FrameFeaturesDataEventArgs> VJFrameFeaturesDataGenerated;
 
 		[SpecialName]
-		protected virtual void raise_VJFrameFeaturesDataGenerated(object value0, FrameFeaturesDataEventArgs value1)
+		protected virtual void raise_VJFrameFeaturesDataGenerated(object sender, FrameFeaturesDataEventArgs e)
 		{
-			EventHandler<FrameFeaturesDataEventArgs> handler0 = null;
-			handler0 = VJFrameFeaturesDataGenerated;
-			if (handler0 != null)
-				handler0(value0, value1);
+			EventHandler<FrameFeaturesDataEventArgs> handler = VJFrameFeaturesDataGenerated;
+			if (handler != null)
+				handler(sender, e);
 		}
 
 		public virtual event EventHandler<PowerEventArgs> VJPowerUpdated;
 
 		[SpecialName]
-		protected virtual void raise_VJPowerUpdated(object value0, PowerEventArgs value1)
+		protected virtual void raise_VJPowerUpdated(object sender, PowerEventArgs e)
 		{
-			EventHandler<PowerEventArgs> handler0 = null;
-			handler0 = VJPowerUpdated;
-			if (handler0 != null)
-				handler0(value0, value1);
+			EventHandler<PowerEventArgs> handler = VJPowerUpdated;
+			if (handler != null)
+				handler(sender, e);
 		}
 
 		public virtual event EventHandler<PowerEventArgs> VJNoisePowerUpdated;
 
 		[SpecialName]
-		protected virtual void raise_VJNoisePowerUpdated(object value0, PowerEventArgs value1)
+		protected virtual void raise_VJNoisePowerUpdated(object sender, PowerEventArgs e)
 		{
-			EventHandler<PowerEventArgs> handler0 = null;
-			handler0 = VJNoisePowerUpdated;
-			if (handler0 != null)
-				handler0(value0, value1);
+			EventHandler<PowerEventArgs> handler = VJNoisePowerUpdated;
+			if (handler != null)
+				handler(sender, e);
 		}
 		public virtual event EventHandler<StartOfSilenceEventArgs> VJStartOfSilence;
 
 		[SpecialName]
-		protected virtual void raise_VJStartOfSilence(object value0, StartOfSilenceEventArgs value1)
+		protected virtual void raise_VJStartOfSilence(object sender, StartOfSilenceEventArgs e)
 		{
-			EventHandler<StartOfSilenceEventArgs> handler0 = null;
-			handler0 = VJStartOfSilence;
-			if (handler0 != null)
-				handler0(value0, value1);
+			EventHandler<StartOfSilenceEventArgs> handler = VJStartOfSilence;
+			if (handler != null)
+				handler(sender, e);
 		}
 
 		public virtual event EventHandler<StartOfSpeechEventArgs> VJStartOfSpeech;
 
 		[SpecialName]
-		protected virtual void raise_VJStartOfSpeech(object value0, StartOfSpeechEventArgs value1)
+		protected virtual void raise_VJStartOfSpeech(object sender, StartOfSpeechEventArgs e)
 		{
-			EventHandler<StartOfSpeechEventArgs> handler0 = null;
-			handler0 = VJStartOfSpeech;
-			if (handler0 != null)
-				handler0(value0, value1);
+			EventHandler<StartOfSpeechEventArgs> handler = VJStartOfSpeech;
+			if (handler != null)
+				handler(sender, e);
 		}
 
 		public virtual event EventHandler<PatternDataEventArgs> VJPatternDataGenerated;
 
 		[SpecialName]
-		protected virtual void raise_VJPatternDataGenerated(object value0, PatternDataEventArgs value1)
+		protected virtual void raise_VJPatternDataGenerated(object sender, PatternDataEventArgs e)
 		{
-			EventHandler<PatternDataEventArgs> handler0 = null;
-			handler0 = VJPatternDataGenerated;
-			if (handler0 != null)
-				handler0(value0, value1);
+			EventHandler<PatternDataEventArgs> handler = VJPatternDataGenerated;
+			if (handler != null)
+				handler(sender, e);
 		}
 		public virtual event EventHandler<VowelSoundEventArgs> VJVowelSoundGenerated;
 
 		[SpecialName]
-		protected virtual void raise_VJVowelSoundGenerated(object value0, VowelSoundEventArgs value1)
+		protected virtual void raise_VJVowelSoundGenerated(object sender, VowelSoundEventArgs e)
 		{
-			EventHandler<VowelSoundEventArgs> handler0 = null;
-			handler0 = VJVowelSoundGenerated;
-			if (handler0 != null)
-				handler0(value0, value1);
+			EventHandler<VowelSoundEventArgs> handler = VJVowelSoundGenerated;
+			if (handler != null)
+				handler(sender, e);
 		}
 
 		public virtual event EventHandler<DiscSoundEventArgs> VJDiscSoundGenerated;
 
 		[SpecialName]
-		protected virtual void raise_VJDiscSoundGenerated(object value0, DiscSoundEventArgs value1)
+		protected virtual void raise_VJDiscSoundGenerated(object sender, DiscSoundEventArgs e)
 		{
-			EventHandler<DiscSoundEventArgs> handler0 = null;
-			handler0 = VJDiscSoundGenerated;
-			if (handler0 != null)
-				handler0(value0, value1);
+			EventHandler<DiscSoundEventArgs> handler = VJDiscSoundGenerated;
+			if (handler != null)
+				handler(sender, e);
 		}
 		public virtual event EventHandler<MotionDataEventArgs> VJMotionDataGenerated;
 
 		[SpecialName]
-		protected virtual void raise_VJMotionDataGenerated(object value0, MotionDataEventArgs value1)
+		protected virtual void raise_VJMotionDataGenerated(object sender, MotionDataEventArgs e)
 		{
-			EventHandler<MotionDataEventArgs> handler0 = null;
-			handler0 = VJMotionDataGenerated;
-			if (handler0 != null)
-				handler0(value0, value1);
+			EventHandler<MotionDataEventArgs> handler = VJMotionDataGenerated;
+			if (handler != null)
+				handler(sender, e);
 		}
 		public virtual event EventHandler VJAverageFrameIntervalUpdated;
 
 		[SpecialName]
-		protected virtual void raise_VJAverageFrameIntervalUpdated(object value0, EventArgs value1)
+		protected virtual void raise_VJAverageFrameIntervalUpdated(object sender, EventArgs e)
 		{
-			EventHandler handler0 = null;
-			handler0 = VJAverageFrameIntervalUpdated;
-			if (handler0 != null)
-				handler0(value0, value1);
+			EventHandler handler = VJAverageFrameIntervalUpdated;
+			if (handler != null)
+				handler(sender, e);
 		}
 
 		public virtual void OnEngineStateChanged(vj.engine.EngineStateChange e)
