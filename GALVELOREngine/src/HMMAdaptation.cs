@@ -145,9 +145,9 @@ namespace GALVELOR.Engine
             this._InputBMMFilePath = null;
             this._InputEBMMFilePath = null;
             this._OutputBMMFilePath = null;
-            // Feature count and stride both default to 26 (0x1a).
-            this._NumFeats = 0x1a;
-            this._NumStride = 0x1a;
+            // Feature count and stride both default to 26.
+            this._NumFeats = 26;
+            this._NumStride = 26;
             this._NormType = 2;
             this._Mu = 0f;
             this._DoForced = false;

@@ -236,9 +236,8 @@ namespace GALVELOR.Engine
             this._InputWeightFilePath = null;
             this._OutputWeightFilePath = null;
             this._OutputLINFilePath = null;
-            // NumFeats of 26 (0x1a) with a window size of 7 gives the default input size: 26 × 7 =
-            // 182.
-            this._NumFeats = 0x1a;
+            // NumFeats of 26 with a window size of 7 gives the default input size: 26 × 7 = 182.
+            this._NumFeats = 26;
             this._NumWinSize = 7;
             // NumInput is a stored value, not derived; changing NumFeats or NumWinSize through
             // their setters leaves it unchanged.

@@ -91,7 +91,7 @@ namespace GALVELOR.Engine
 			m_frameIntervalCount = 0;
 			m_averageFrameIntervalMS = 0;
 			
-		    return ((VJInitState)(__Wrapper__VJEngine.Reset(m_engineWrapper)));
+		    return (VJInitState)__Wrapper__VJEngine.Reset(m_engineWrapper);
 		}
 
 		/// <summary>
@@ -100,14 +100,14 @@ namespace GALVELOR.Engine
 		[return: MarshalAs(UnmanagedType.U1)]
 		public unsafe bool Start()
 		{
-		    return (__Wrapper__VJEngine.Start(m_engineWrapper));
+		    return __Wrapper__VJEngine.Start(m_engineWrapper);
 		}
 
 
 		[return: MarshalAs(UnmanagedType.U1)]
 		public unsafe bool Stop()
 		{
-		    return (__Wrapper__VJEngine.Stop(m_engineWrapper));
+		    return __Wrapper__VJEngine.Stop(m_engineWrapper);
 		}
 
 
@@ -115,7 +115,7 @@ namespace GALVELOR.Engine
 		{
 			get
 			{
-			    return ((VJInitState)(__Wrapper__VJEngine.Get_InitState(m_engineWrapper)));
+			    return (VJInitState)__Wrapper__VJEngine.Get_InitState(m_engineWrapper);
 			}
 			
 		}
@@ -125,7 +125,7 @@ namespace GALVELOR.Engine
 			[return: MarshalAs(UnmanagedType.U1)]
 			get
 			{
-			    return (__Wrapper__VJEngine.Get_IsStarted(m_engineWrapper));
+			    return __Wrapper__VJEngine.Get_IsStarted(m_engineWrapper);
 			}
 			
 		}
@@ -369,7 +369,7 @@ namespace GALVELOR.Engine
 					if (m_frameCount % m_frameIntervalSamplingPeriod == 0)
 					{
 						// write result to VJAverageFrameIntervalUpdated event
-						m_averageFrameIntervalMS = (double)m_cumulativeFrameIntervalMS / (double)m_frameIntervalCount;
+						m_averageFrameIntervalMS = (double)m_cumulativeFrameIntervalMS / m_frameIntervalCount;
 						// The sum is cleared so that each published average covers only its own
 						// window of frames.
 						m_cumulativeFrameIntervalMS = 0;
