@@ -123,13 +123,10 @@ namespace GALVELOR.Engine
 
         public bool DoForced
         {
-            // Marshalled as a one-byte boolean rather than a four-byte BOOL.
-            [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
             get 
             {
                 return this._DoForced;
             }
-            [param: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
             set
             {
                 this._DoForced = value;
@@ -153,7 +150,7 @@ namespace GALVELOR.Engine
             this._DoForced = false;
         }
 
-        protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
+        protected virtual void Dispose(bool disposing)
         {
             // The native object is freed only on the disposing path; a call with false releases
             // nothing.

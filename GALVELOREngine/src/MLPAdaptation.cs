@@ -254,7 +254,7 @@ namespace GALVELOR.Engine
             this._StopError = 0.005f;
         }
 
-        protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
+        protected virtual void Dispose(bool disposing)
         {
             // Passing false frees nothing; the native object is released only when disposing is
             // true.

@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.InteropServices;
 
 namespace GALVELOR.Engine
 {
@@ -84,12 +83,11 @@ namespace GALVELOR.Engine
             _MaxFreq = 500;
         }
 
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)]
- bool native)
+        protected virtual void Dispose(bool disposing)
         {
             // Only the Dispose(true) path frees the native object; a call with false releases
             // nothing.
-            if (native) { ReleaseNative(); }
+            if (disposing) { ReleaseNative(); }
         }
         public void Dispose()
         {

@@ -1,6 +1,4 @@
 using System;
-using System.Runtime.InteropServices;
-using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Diagnostics;
 using vj.engine;
@@ -94,17 +92,12 @@ namespace GALVELOR.Engine
 		    return (VJInitState)__Wrapper__VJEngine.Reset(m_engineWrapper);
 		}
 
-		/// <summary>
-		/// The native wrapper's bool is marshalled as a single byte.
-		/// </summary>
-		[return: MarshalAs(UnmanagedType.U1)]
 		public unsafe bool Start()
 		{
 		    return __Wrapper__VJEngine.Start(m_engineWrapper);
 		}
 
 
-		[return: MarshalAs(UnmanagedType.U1)]
 		public unsafe bool Stop()
 		{
 		    return __Wrapper__VJEngine.Stop(m_engineWrapper);
@@ -122,7 +115,6 @@ namespace GALVELOR.Engine
 
 		public virtual unsafe bool IsStarted
 		{
-			[return: MarshalAs(UnmanagedType.U1)]
 			get
 			{
 			    return __Wrapper__VJEngine.Get_IsStarted(m_engineWrapper);
@@ -165,7 +157,6 @@ namespace GALVELOR.Engine
 		 */
 		public virtual event EventHandler<EngineStateChangeEventArgs> VJEngineStateChanged;
 
-		[SpecialName]
 		protected virtual void raise_VJEngineStateChanged(object sender, EngineStateChangeEventArgs e)
 		{
 			// The delegate is copied to a local variable so that an unsubscribe between the null
@@ -177,7 +168,6 @@ namespace GALVELOR.Engine
 
 		public virtual event EventHandler<ReaderStateChangeEventArgs> VJReaderStateChanged;
 
-		[SpecialName]
 		protected virtual void raise_VJReaderStateChanged(object sender, ReaderStateChangeEventArgs e)
 		{
 			EventHandler<ReaderStateChangeEventArgs> handler = VJReaderStateChanged;
@@ -186,7 +176,6 @@ namespace GALVELOR.Engine
 		}
 		public virtual event EventHandler<AudioDataEventArgs> VJAudioDataGenerated;
 
-		[SpecialName]
 		protected virtual void raise_VJAudioDataGenerated(object sender, AudioDataEventArgs e)
 		{
 			EventHandler<AudioDataEventArgs> handler = VJAudioDataGenerated;
@@ -196,7 +185,6 @@ namespace GALVELOR.Engine
 
 		public virtual event EventHandler<FrameDataEventArgs> VJAudioFrameGenerated;
 
-		[SpecialName]
 		protected virtual void raise_VJAudioFrameGenerated(object sender, FrameDataEventArgs e)
 		{
 			EventHandler<FrameDataEventArgs> handler = VJAudioFrameGenerated;
@@ -205,7 +193,6 @@ namespace GALVELOR.Engine
 		}
 		public virtual event EventHandler<FrameFeaturesDataEventArgs> VJFrameFeaturesDataGenerated;
 
-		[SpecialName]
 		protected virtual void raise_VJFrameFeaturesDataGenerated(object sender, FrameFeaturesDataEventArgs e)
 		{
 			EventHandler<FrameFeaturesDataEventArgs> handler = VJFrameFeaturesDataGenerated;
@@ -215,7 +202,6 @@ namespace GALVELOR.Engine
 
 		public virtual event EventHandler<PowerEventArgs> VJPowerUpdated;
 
-		[SpecialName]
 		protected virtual void raise_VJPowerUpdated(object sender, PowerEventArgs e)
 		{
 			EventHandler<PowerEventArgs> handler = VJPowerUpdated;
@@ -225,7 +211,6 @@ namespace GALVELOR.Engine
 
 		public virtual event EventHandler<PowerEventArgs> VJNoisePowerUpdated;
 
-		[SpecialName]
 		protected virtual void raise_VJNoisePowerUpdated(object sender, PowerEventArgs e)
 		{
 			EventHandler<PowerEventArgs> handler = VJNoisePowerUpdated;
@@ -234,7 +219,6 @@ namespace GALVELOR.Engine
 		}
 		public virtual event EventHandler<StartOfSilenceEventArgs> VJStartOfSilence;
 
-		[SpecialName]
 		protected virtual void raise_VJStartOfSilence(object sender, StartOfSilenceEventArgs e)
 		{
 			EventHandler<StartOfSilenceEventArgs> handler = VJStartOfSilence;
@@ -244,7 +228,6 @@ namespace GALVELOR.Engine
 
 		public virtual event EventHandler<StartOfSpeechEventArgs> VJStartOfSpeech;
 
-		[SpecialName]
 		protected virtual void raise_VJStartOfSpeech(object sender, StartOfSpeechEventArgs e)
 		{
 			EventHandler<StartOfSpeechEventArgs> handler = VJStartOfSpeech;
@@ -254,7 +237,6 @@ namespace GALVELOR.Engine
 
 		public virtual event EventHandler<PatternDataEventArgs> VJPatternDataGenerated;
 
-		[SpecialName]
 		protected virtual void raise_VJPatternDataGenerated(object sender, PatternDataEventArgs e)
 		{
 			EventHandler<PatternDataEventArgs> handler = VJPatternDataGenerated;
@@ -263,7 +245,6 @@ namespace GALVELOR.Engine
 		}
 		public virtual event EventHandler<VowelSoundEventArgs> VJVowelSoundGenerated;
 
-		[SpecialName]
 		protected virtual void raise_VJVowelSoundGenerated(object sender, VowelSoundEventArgs e)
 		{
 			EventHandler<VowelSoundEventArgs> handler = VJVowelSoundGenerated;
@@ -273,7 +254,6 @@ namespace GALVELOR.Engine
 
 		public virtual event EventHandler<DiscSoundEventArgs> VJDiscSoundGenerated;
 
-		[SpecialName]
 		protected virtual void raise_VJDiscSoundGenerated(object sender, DiscSoundEventArgs e)
 		{
 			EventHandler<DiscSoundEventArgs> handler = VJDiscSoundGenerated;
@@ -282,7 +262,6 @@ namespace GALVELOR.Engine
 		}
 		public virtual event EventHandler<MotionDataEventArgs> VJMotionDataGenerated;
 
-		[SpecialName]
 		protected virtual void raise_VJMotionDataGenerated(object sender, MotionDataEventArgs e)
 		{
 			EventHandler<MotionDataEventArgs> handler = VJMotionDataGenerated;
@@ -291,7 +270,6 @@ namespace GALVELOR.Engine
 		}
 		public virtual event EventHandler VJAverageFrameIntervalUpdated;
 
-		[SpecialName]
 		protected virtual void raise_VJAverageFrameIntervalUpdated(object sender, EventArgs e)
 		{
 			EventHandler handler = VJAverageFrameIntervalUpdated;
@@ -660,7 +638,7 @@ namespace GALVELOR.Engine
 		/// <summary>
 		/// Destroy runs only when disposing is true, and a call with false does nothing.
 		/// </summary>
-		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		protected virtual void Dispose(bool disposing)
 		{
 			// Code to dispose the object.
 	
