@@ -16,7 +16,7 @@ namespace ControlPanel
         /// <summary>
         /// This is passed to the training script and bounds the disc check in ready_to_adapt.
         /// </summary>
-        private static int disc_count = 2;
+        private static int disc_count = TOTAL_NUM_DISC_SOUNDS;
         private const string SOUND_DIR = @"..\..\..\vjlib\data\sound\";
 
         private const string DEFAULT_USER_NAME = "default";
@@ -216,7 +216,7 @@ namespace ControlPanel
             populate_rotate_combobox();
             // Assigning SelectedIndex raises the change handler, which is what sets fourway_model.
             // The same applies to classifier_type below.
-            rotate_comboBox.SelectedIndex = 0;
+            rotate_comboBox.SelectedIndex = DEFAULT_4_WAY_MODEL;
 
             populate_classifier_comboBox();
             classifier_comboBox.SelectedIndex = 0;
@@ -241,8 +241,7 @@ namespace ControlPanel
             // If not in the creation thread, pass the request on
             if (this.InvokeRequired)
             {
-                EnableFormCallback e4c = new EnableFormCallback(EnableForm);
-                this.Invoke(e4c, enable);
+                this.Invoke(new EnableFormCallback(EnableForm), enable);
             }
             else
             {
@@ -560,16 +559,16 @@ namespace ControlPanel
 
             string hmmFilePath = Path.Combine(user_dir, "d.hmmf");
             string zerocrossFilePath = Path.Combine(user_dir, "d.zerocross");
-            string vowelMfccFilePath = Path.Combine(user_dir, "s" + vowel_count + ".power");
+            string vowelPowerFilePath = Path.Combine(user_dir, "s" + vowel_count + ".power");
             string mlpFilePath = Path.Combine(user_dir, "s" + vowel_count + ".wts");
 
             FileInfo hmmFile = new FileInfo(hmmFilePath);
             FileInfo zerocrossFile = new FileInfo(zerocrossFilePath);
-            FileInfo vowelMfccFile = new FileInfo(vowelMfccFilePath);
+            FileInfo vowelPowerFile = new FileInfo(vowelPowerFilePath);
             FileInfo mlpFile = new FileInfo(mlpFilePath);
 
-            if (   !hmmFile.Exists || !zerocrossFile.Exists || !vowelMfccFile.Exists || !mlpFile.Exists
-            || hmmFile.Length == 0 || zerocrossFile.Length == 0 || vowelMfccFile.Length == 0 || mlpFile.Length == 0)
+            if (   !hmmFile.Exists || !zerocrossFile.Exists || !vowelPowerFile.Exists || !mlpFile.Exists
+            || hmmFile.Length == 0 || zerocrossFile.Length == 0 || vowelPowerFile.Length == 0 || mlpFile.Length == 0)
             {
                 return false;
             }
@@ -857,7 +856,7 @@ namespace ControlPanel
                 vowel_labels[1].Text = AH_ALT_LABEL;
                 if (vowelSymbolFormat_checkBox.Checked)
                 {
-                    vowel_buttons[1].Text = vowel_ipa_labels[4];; // a
+                    vowel_buttons[1].Text = vowel_ipa_labels[4]; // a
                 }
                 else
                 {
